@@ -10,10 +10,16 @@ public class PlaneBattlePanelTreasureCavePopUp : UIBasePopUpPanel {
 		PlayPopUpAnimation();
 	}
 	
-	/// <summary>
-	/// The body is empty, so the close button does nothing here.
-	/// </summary>
 	public void OnCloseBtnClicked()
 	{
+		PlayCloseAnimation();
+	}
+
+	/// <summary>
+	/// Hidden rather than destroyed, so the popup can be shown again.
+	/// </summary>
+	public override void OnCloseAnimationFinished()
+	{
+		this.gameObject.SetActive(false);
 	}
 }

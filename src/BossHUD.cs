@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BossHUD : MonoBehaviour
+{
+	public void HideHUD()
+	{
+		gameObject.SetActive(false);
+	}
+}

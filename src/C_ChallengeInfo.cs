@@ -1,0 +1,5 @@
+public class C_ChallengeInfo
+{
+	public int totalTimes;
+	public int battleTimes;
+}

@@ -1,0 +1,5 @@
+public class C_Item
+{
+	public int ItemID;
+	public double Num;
+}

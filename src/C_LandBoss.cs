@@ -1,0 +1,4 @@
+public class C_LandBoss
+{
+	public int bossID;
+}
