@@ -1,0 +1,46 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+
+// Builds scene objects in code, as a prefab would hold them, and runs the frame loop.
+public static class Scene
+{
+	public static void Reset()
+	{
+		EngineLoop.Reset();
+		AttributeChangeManager.attributeChangeSingleLineQueue.Clear();
+		AttributeChangeManager.recentLandMark = null;
+		foreach (string name in new string[] { "recentOnScreenGOListCount", "needToPopUpALine", "needToClear", "EndAnimationEvent" })
+		{
+			FieldInfo field = typeof(AttributeChangeManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+			field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+		}
+		GameData.Instance = new GameData();
+		LoadingManager.Instance = new LoadingManager();
+		TutorialManager.Instance = new TutorialManager();
+		PVPBattleManager.Instance = new PVPBattleManager();
+	}
+
+	public static GameObject Make(string name, GameObject parent = null)
+	{
+		GameObject go = new GameObject(name);
+		if (parent != null)
+		{
+			go.transform.parent = parent.transform;
+		}
+		return go;
+	}
+
+	public static T Add<T>(string name, GameObject parent = null) where T : Component
+	{
+		return Make(name, parent).AddComponent<T>();
+	}
+
+	public static void Frames(int count, float deltaTime = 0.05f)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			EngineLoop.RunFrame(deltaTime);
+		}
+	}
+}
