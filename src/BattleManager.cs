@@ -22,12 +22,7 @@ public class BattleManager : MonoBehaviour
 	/// <summary>
 	/// The battle stays paused while any reason is held.
 	/// </summary>
-	private HashSet<int> pauseReasons = new HashSet<int>();
-
-	public bool IsPaused
-	{
-		get { return pauseReasons.Count > 0; }
-	}
+	public HashSet<int> pauseReasons = new HashSet<int>();
 
 	void Awake()
 	{

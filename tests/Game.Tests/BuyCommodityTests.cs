@@ -58,6 +58,6 @@ public class BuyCommodityTests
 		Assert.Empty(ui.thePopUpManager.openPopUpList);
 		popUp.Close();
 		Assert.False(popUp.gameObject.activeSelf);
-		Assert.False(battle.IsPaused);
+		Assert.Empty(battle.pauseReasons);
 	}
 }

@@ -60,7 +60,7 @@ public class TestCharacterPrefabTests
 	public void InitLoadsTheStageAndTheZakoScriptRunsToDie()
 	{
 		BattleManager battle = Load();
-		Assert.True(battle.IsPaused);
+		Assert.NotEmpty(battle.pauseReasons);
 		Assert.False(battle.theBossHUD.gameObject.activeSelf);
 		Assert.Same(config.theCameraTrackRoute, battle.theCameraTrackRoute);
 		harness.toGetNameList = true;

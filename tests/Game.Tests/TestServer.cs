@@ -41,9 +41,15 @@ public static class TestServer
 			{
 				StreamReader reader = new StreamReader(client.GetStream());
 				string line;
-				while ((line = reader.ReadLine()) != null)
+				try
 				{
-					lines.Add(line);
+					while ((line = reader.ReadLine()) != null)
+					{
+						lines.Add(line);
+					}
+				}
+				catch (IOException)
+				{
 				}
 			}) { IsBackground = true }.Start();
 		}
