@@ -14,12 +14,4 @@ public class PlaneBattlePanelTreasureCavePopUp : UIBasePopUpPanel {
 	{
 		PlayCloseAnimation();
 	}
-
-	/// <summary>
-	/// Hidden rather than destroyed, so the popup can be shown again.
-	/// </summary>
-	public override void OnCloseAnimationFinished()
-	{
-		this.gameObject.SetActive(false);
-	}
 }
