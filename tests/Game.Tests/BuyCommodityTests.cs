@@ -9,12 +9,7 @@ public class BuyCommodityTests
 
 	public BuyCommodityTests()
 	{
-		Scene.Reset();
-		TestServer.Start();
-		wait = Scene.Make("Wait");
-		wait.SetActive(false);
-		Scene.Add<GameMain>("GameMain").waitServerPanel = wait;
-		ui = Scene.Add<UIMain>("UIMain");
+		ui = Scene.MainScene(out wait);
 		popUp = Scene.Add<BuyCommodityPopUp>("PopUp");
 		popUp.gameObject.SetActive(false);
 		popUp.titleLabel = Scene.Add<UILabel>("Title", popUp.gameObject);

@@ -9,12 +9,7 @@ public class ChallengeItemTests
 
 	public ChallengeItemTests()
 	{
-		Scene.Reset();
-		TestServer.Start();
-		wait = Scene.Make("Wait");
-		wait.SetActive(false);
-		Scene.Add<GameMain>("GameMain").waitServerPanel = wait;
-		ui = Scene.Add<UIMain>("UIMain");
+		ui = Scene.MainScene(out wait);
 		item = Scene.Add<ChallengeItemClick>("Item");
 		item.limitTimesLabel = Scene.Add<UILabel>("Limit", item.gameObject);
 		item.vipLevelUPTimesLabel = Scene.Add<UILabel>("Vip", item.gameObject);

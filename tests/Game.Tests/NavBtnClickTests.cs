@@ -9,12 +9,7 @@ public class NavBtnClickTests
 
 	public NavBtnClickTests()
 	{
-		Scene.Reset();
-		TestServer.Start();
-		wait = Scene.Make("Wait");
-		wait.SetActive(false);
-		Scene.Add<GameMain>("GameMain").waitServerPanel = wait;
-		ui = Scene.Add<UIMain>("UIMain");
+		ui = Scene.MainScene(out wait);
 		ui.theUIMainMoreBtn = Scene.Add<UIMainMoreBtn>("More", ui.gameObject);
 		btn = Scene.Add<NavBtnClick>("Btn");
 	}

@@ -10,12 +10,7 @@ public class PeakRowTests
 
 	public PeakRowTests()
 	{
-		Scene.Reset();
-		TestServer.Start();
-		wait = Scene.Make("Wait");
-		wait.SetActive(false);
-		Scene.Add<GameMain>("GameMain").waitServerPanel = wait;
-		ui = Scene.Add<UIMain>("UIMain");
+		ui = Scene.MainScene(out wait);
 	}
 
 	static T W<T>(GameObject parent) where T : Component

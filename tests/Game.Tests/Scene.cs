@@ -21,6 +21,17 @@ public static class Scene
 		PVPBattleManager.Instance = new PVPBattleManager();
 	}
 
+	// GameMain with its hidden wait panel and UIMain, their requests going to the test listener.
+	public static UIMain MainScene(out GameObject waitPanel)
+	{
+		Reset();
+		TestServer.Start();
+		waitPanel = Make("Wait");
+		waitPanel.SetActive(false);
+		Add<GameMain>("GameMain").waitServerPanel = waitPanel;
+		return Add<UIMain>("UIMain");
+	}
+
 	public static GameObject Make(string name, GameObject parent = null)
 	{
 		GameObject go = new GameObject(name);
