@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,27 +14,8 @@ public class BattleSimulationResultTests
 		p.gameObject.AddComponent<UIPanel>();
 		p.leftCountPointPropRoot = Root(true);
 		p.rightCountPointPropRoot = Root(false);
-		Wire(p, null);
+		Scene.Wire(p, null);
 		p.getItemRoot.AddComponent<UIPanel>();
-	}
-
-	static void Wire(Component c, Component owner)
-	{
-		foreach (FieldInfo f in c.GetType().GetFields())
-		{
-			Type t = f.FieldType;
-			if (f.GetValue(c) != null || !typeof(UnityEngine.Object).IsAssignableFrom(t))
-			{
-				continue;
-			}
-			GameObject go = owner != null && t.IsInstanceOfType(owner) ? null : Scene.Make(f.Name, c.gameObject);
-			object v = go == null ? owner : t == typeof(GameObject) ? go : t == typeof(Transform) ? go.transform : (object)go.AddComponent(t);
-			f.SetValue(c, v);
-			if (go != null && t.Assembly == c.GetType().Assembly)
-			{
-				Wire((Component)v, c);
-			}
-		}
 	}
 
 	BattleSimulationResultPanelCountPointPropRoot Root(bool left)
@@ -45,8 +24,8 @@ public class BattleSimulationResultTests
 		r.theTemplate = Scene.Add<BattleSimulationResultPanelCountPointProp>("entry", r.gameObject);
 		r.theTemplate.gameObject.AddComponent<Animation>();
 		r.isLeft = left;
-		Wire(r.theTemplate, r);
-		Wire(r, p);
+		Scene.Wire(r.theTemplate, r);
+		Scene.Wire(r, p);
 		return r;
 	}
 

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,27 +11,8 @@ public class PeakBattleResultTests
 		Scene.Reset();
 		p = Scene.Add<PeakBattleResultPanel>("result");
 		p.gameObject.AddComponent<Animation>();
-		Wire(p, null);
-		Wire(p.theRewardRoot.theTemplate.gameObject.AddComponent<GeneralItem>(), null);
-	}
-
-	static void Wire(Component c, Component owner)
-	{
-		foreach (FieldInfo f in c.GetType().GetFields())
-		{
-			Type t = f.FieldType;
-			if (f.GetValue(c) != null || !typeof(UnityEngine.Object).IsAssignableFrom(t))
-			{
-				continue;
-			}
-			GameObject go = owner != null && t.IsInstanceOfType(owner) ? null : Scene.Make(f.Name, c.gameObject);
-			object v = go == null ? owner : t == typeof(GameObject) ? go : (object)go.AddComponent(t);
-			f.SetValue(c, v);
-			if (go != null && t.Assembly == c.GetType().Assembly)
-			{
-				Wire((Component)v, c);
-			}
-		}
+		Scene.Wire(p, null);
+		Scene.Wire(p.theRewardRoot.theTemplate.gameObject.AddComponent<GeneralItem>(), null);
 	}
 
 	static C_PeakBattleResultResponse Response(int winner, int ptsChange, int br2Type)

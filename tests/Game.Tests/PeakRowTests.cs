@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -15,23 +14,8 @@ public class PeakRowTests
 
 	static T W<T>(GameObject parent) where T : Component
 	{
-		return Wire(Scene.Add<T>(typeof(T).Name, parent));
-	}
-
-	static T Wire<T>(T c) where T : Component
-	{
-		foreach (FieldInfo f in c.GetType().GetFields())
-		{
-			System.Type t = f.FieldType;
-			if (t == typeof(GameObject))
-			{
-				f.SetValue(c, Scene.Make(f.Name, c.gameObject));
-			}
-			else if (t == typeof(UILabel) || t == typeof(UISprite) || t == typeof(UIButton) || t == typeof(GeneralItem))
-			{
-				f.SetValue(c, Wire(Scene.Make(f.Name, c.gameObject).AddComponent(t)));
-			}
-		}
+		T c = Scene.Add<T>(typeof(T).Name, parent);
+		Scene.Wire(c, null);
 		return c;
 	}
 

@@ -54,4 +54,25 @@ public static class Scene
 			EngineLoop.RunFrame(deltaTime);
 		}
 	}
+
+	// Fills each empty object field with a child named after the field, recursing into the game's own
+	// components; a field of the owner's type gets the owner.
+	public static void Wire(Component c, Component owner)
+	{
+		foreach (FieldInfo f in c.GetType().GetFields())
+		{
+			Type t = f.FieldType;
+			if (f.GetValue(c) != null || !typeof(UnityEngine.Object).IsAssignableFrom(t))
+			{
+				continue;
+			}
+			GameObject go = owner != null && t.IsInstanceOfType(owner) ? null : Make(f.Name, c.gameObject);
+			object v = go == null ? owner : t == typeof(GameObject) ? go : t == typeof(Transform) ? go.transform : (object)go.AddComponent(t);
+			f.SetValue(c, v);
+			if (go != null && t.Assembly == c.GetType().Assembly)
+			{
+				Wire((Component)v, c);
+			}
+		}
+	}
 }
