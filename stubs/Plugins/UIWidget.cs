@@ -5,7 +5,7 @@ public class UIWidget : MonoBehaviour
 {
 	public int width = 100;
 	public int height = 100;
-	public Color color = new Color(1f, 1f, 1f, 1f);
+	public Color color = Color.white;
 
 	// False when the rectangle lies wholly outside the clip region of the nearest UIPanel above
 	// (or on) this object; a panel without a clip size clips nothing.
