@@ -66,11 +66,11 @@ public class PeakBattleResultPanel : MonoBehaviour
 				tempString = "[00FF00]";
 			else if(response.ptsChange < 0)
 				tempString = "[FF0000]";
+			ptsChangeLabel.gameObject.SetActive(true);
 			ptsChangeLabel.text = LSCManager.GetLS(LSInfo.当前积分) + "：" + response.ptsNew + tempString + "("+(response.ptsChange <= 0?string.Empty:"+")+response.ptsChange+")";
 		}
 		else
 		{
-			// This method only hides the label and never turns it back on.
 			ptsChangeLabel.gameObject.SetActive(false);
 		}
 		// If no retinue matches br1Index, these defaults apply: id 0, looked up as a retinue (type

@@ -44,20 +44,16 @@ public class PlaneBattlePanelBattleHex : MonoBehaviour {
 			}
 		}
 		
-		if(inputLandInfo.buildingType > 0)
+		// A building is shown only on its root cell (buildingRootState 0), always with rotation 0.
+		if(inputLandInfo.buildingType > 0 && inputLandInfo.buildingRootState == 0)
 		{
-			// The building is only created or updated when buildingRootState is 0, always with
-			// rotation 0. Other states leave any existing building as it was.
-			if(inputLandInfo.buildingRootState == 0)
+			if(relatedBuilding == null)
 			{
-				if(relatedBuilding == null)
-				{
-					relatedBuilding = NGUITools.AddChild(gameObject,UIMain.Instance.thePlaneBattlePanel.battleRoot.hexBuildingTemplate.gameObject).GetComponent<PlaneBattlePanelBattleHexBuilding>();
-				}
-				relatedBuilding.gameObject.SetActive(true);
-				
-				relatedBuilding.ApplyInfo(inputLandInfo.buildingType,0);
+				relatedBuilding = NGUITools.AddChild(gameObject,UIMain.Instance.thePlaneBattlePanel.battleRoot.hexBuildingTemplate.gameObject).GetComponent<PlaneBattlePanelBattleHexBuilding>();
 			}
+			relatedBuilding.gameObject.SetActive(true);
+			
+			relatedBuilding.ApplyInfo(inputLandInfo.buildingType,0);
 		}
 		else 
 		{

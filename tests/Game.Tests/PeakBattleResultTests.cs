@@ -47,8 +47,9 @@ public class PeakBattleResultTests
 	[InlineData(-20, 3, "当前积分：1200[FF0000](-20)", "RetinueListBtn 你的[FDD794]随从总星标[-]远远低于对手，你可以在[FDD794]随从升星[-]来强化这项属性")]
 	[InlineData(0, 0, "当前积分：1200[FFFFFF](0)", null)]
 	[InlineData(0, 9, null, "LeadingBtn 你的[FDD794]转生次数[-]远远低于对手，你可以在[FDD794]主角转生[-]来强化这项属性")]
-	public void LossAfterAWinShowsTheWeaknessTipAndNoOldRewards(int ptsChange, int br2Type, string pts, string tip)
+	public void LossAfterAMonsterWinShowsTheWeaknessTipPointsAndNoOldRewards(int ptsChange, int br2Type, string pts, string tip)
 	{
+		PVPBattleManager.Instance.battleType = PeakBattleType.PeakMonster;
 		p.SetBattleResult(Response(1, 35, 0));
 		PVPBattleManager.Instance.battleType = pts == null ? PeakBattleType.PeakMonster : PeakBattleType.PeakArena;
 		C_PeakBattleResultResponse r = Response(0, ptsChange, br2Type);
