@@ -214,6 +214,8 @@ public class BattleSimulationResultPanel : MonoBehaviour
 
         // Cached for the later callbacks that pick the win or lose mark and root.
         isWinCache = isWin;
+        leftIsFinished = false;
+        rightIsFinished = false;
     }
 
     private void OnTweenAlphaFinishedForNormal()

@@ -38,6 +38,7 @@ public class BattleSimulationResultPanelCountPointPropRoot : UICustomPropRoot
     public Vector3 startPosition;      // Where should THIS prop root be
     public Vector3 targetPosition;
     private int alreadyAppearPropNum = 0;
+    private int finishedPropNum = 0;
 
     #region Animation queue
 
@@ -116,6 +117,7 @@ public class BattleSimulationResultPanelCountPointPropRoot : UICustomPropRoot
         {
             inAnimation = true;
             alreadyAppearPropNum = 0;
+            finishedPropNum = 0;
 
             Animation curAnimation = animationQueue.Dequeue();
             if (isLeft)
@@ -170,9 +172,9 @@ public class BattleSimulationResultPanelCountPointPropRoot : UICustomPropRoot
     // Called from below prop - used to trace the animation finished
     public void OnSinglePropAnimationFinished()
     {
-        // Only the entry that finishes while the queue is empty ends the side, so earlier entries
-        // ending do nothing here.
-        if (animationQueue.Count == 0)
+        // The side ends when its last entry finishes, whatever order the entries finish in.
+        finishedPropNum++;
+        if (finishedPropNum == customPropList.Count)
         {
             inAnimation = false;
             theResultPanel.OnCountPointPropFlyingInAnimationFinished(isLeft);

@@ -69,27 +69,27 @@ public class GameDefine
     public static int PORT = 8088;
 
     // 登录服ip地址 更改IP 这里必须修改
-    public static string LOGIN_ADDRESS = "http://" + HOST + ":" + PORT + "/projectg_login/pc";
+    public static string LOGIN_ADDRESS = "https://" + HOST + ":" + PORT + "/projectg_login/pc";
 
     // 信息收集服地址 更改IP 这里必须修改
-    public static string COLLECT_ADDRESS = "http://" + HOST + ":" + PORT + "/projectg_info";
+    public static string COLLECT_ADDRESS = "https://" + HOST + ":" + PORT + "/projectg_info";
     // 访问注册服 更改IP 这里必须修改
-    public static string REGISTER_ADDRESS = "http://" + HOST + ":" + PORT + "/register/tryRegister";
+    public static string REGISTER_ADDRESS = "https://" + HOST + ":" + PORT + "/register/tryRegister";
 
     // 绑定服 更改IP 这里必须修改
-    public static string BINDING_ADDRESS = "http://" + HOST + ":" + PORT + "/register/tryRegisterAndBind";
+    public static string BINDING_ADDRESS = "https://" + HOST + ":" + PORT + "/register/tryRegisterAndBind";
 
     // 请求资源版本地址
-    public static string ResVersion_ADDRESS = "http://" + HOST + ":" + PORT + "/ResVersion";
+    public static string ResVersion_ADDRESS = "https://" + HOST + ":" + PORT + "/ResVersion";
 
     // 请求资源文件列表地址
-    public static string ResList_ADDRESS = "http://" + HOST + ":" + PORT + "/ResList";
+    public static string ResList_ADDRESS = "https://" + HOST + ":" + PORT + "/ResList";
 
     // 切换账号修改密码URL
-    public static string CHANGEPW_ADDRESS = "http://" + HOST + ":" + PORT + "/register/resetPwd";
+    public static string CHANGEPW_ADDRESS = "https://" + HOST + ":" + PORT + "/register/resetPwd";
 
     // IOS刷榜
-    public static string IOS_ShuaBangStateADDRESS = "http://" + HOST + ":" + PORT + "/SBZB";
+    public static string IOS_ShuaBangStateADDRESS = "https://" + HOST + ":" + PORT + "/SBZB";
 
     public static string START_SCENE = "StartScene_PC";
 

@@ -131,7 +131,7 @@ public class PeakBattleResultPanel : MonoBehaviour
 		case (int)PeakBattleResu.RetinueResonance:
 			return LSCManager.GetLS(LSInfo.随从共鸣);
 		case (int)PeakBattleResu.RetinueBrighten:
-			return LSCManager.GetLS(LSInfo.随从神格);
+			return LSCManager.GetLS(LSInfo.随从辉映);
 		case (int)PeakBattleResu.EquipmentStar:
 			return LSCManager.GetLS(LSInfo.装备升星);
 		case (int)PeakBattleResu.EquipmentResonance:

@@ -207,6 +207,10 @@ public class PlaneBattlePanelBattleHexRoot : MonoBehaviour {
 		horizontalCount = (int)boxColliderRepresentingClippingArea.size.x/cellWidth + 1 + 2;
 		verticalCount = (int)boxColliderRepresentingClippingArea.size.y/cellHeight + 1 + 2;
 
+		for(int i = 0; i < hexList.Count; i++)
+		{
+			PutIntoPropQueue(hexList[i]);
+		}
 		hexList.Clear();
 		// The prefab is switched on while cloning so the copies start active, then switched off
 		// again after the loop.
@@ -238,13 +242,12 @@ public class PlaneBattlePanelBattleHexRoot : MonoBehaviour {
 		bottomLeftGO.transform.localPosition = new Vector3(0, -(height-1) * cellHeight, 0);
 		bottomRightGO.transform.localPosition = new Vector3((width-1) * cellWidth, -(height-1) * cellHeight, 0);
 
-		// Fills the first window from (0, 0). This needs horizontalCount and verticalCount to be
-		// no larger than the map size, or GetIndex goes past the list.
-		for (int x = 0; x < horizontalCount; x++)
+		// Fills the first window from (0, 0), cut at the map edge as in RefreshUI.
+		for (int x = 0; x < horizontalCount && x < width; x++)
 		{
-			for(int y = 0; y < verticalCount; y++)
+			for(int y = 0; y < verticalCount && y < height; y++)
 			{
-				PlaneBattlePanelBattleHex tempBattleHex = CreateProp();
+				PlaneBattlePanelBattleHex tempBattleHex = GetPropFromQueue();
 				tempBattleHex.ApplyInfo(landList[GetIndex(x, y)]);
 				
 				tempBattleHex.transform.localPosition = new Vector3(x * cellWidth, -y * cellHeight, 0);
@@ -370,10 +373,10 @@ public class PlaneBattlePanelBattleHexRoot : MonoBehaviour {
 		for(int i = 0; i < highLightHexList.Count; i++)
 		{
 			Vector2 hexXY = GetXY(highLightHexList[i].targetIndex);
-			// Markers whose cell is inside the live window (edges included) are hidden; the rest
-			// are shown pointing at the view centre.
-			if(hexXY.x >= recentX && hexXY.x <= recentX + horizontalCount &&
-				hexXY.y >= recentY && hexXY.y <= recentY + verticalCount)
+			// Markers whose cell is inside the live window are hidden; the rest are shown pointing
+			// at the view centre.
+			if(hexXY.x >= recentX && hexXY.x < recentX + horizontalCount &&
+				hexXY.y >= recentY && hexXY.y < recentY + verticalCount)
 			{
 				highLightHexList[i].Hide();
 			}

@@ -66,7 +66,7 @@ public class TestCharacterPrefab : MonoBehaviour {
 			InitCharacterPrefabScene();
 		}
 		
-		if(alreadyInit && toCreateTargetPrefab)
+		if(alreadyInit && battleUIGO != null && toCreateTargetPrefab)
 		{			
 			toCreateTargetPrefab = false;
 			alreadyCreateTargetPrefab = true;
@@ -83,6 +83,7 @@ public class TestCharacterPrefab : MonoBehaviour {
 		{
 			toTestAnimation = false;
 			inAnimationForZako = true;
+			inAnimationForBoss = false;
 			
 			accumulatedTime = 0.0f;
 			animationStage = 0;
@@ -92,6 +93,7 @@ public class TestCharacterPrefab : MonoBehaviour {
 		{
 			toTestAnimationForBoss = false;
 			inAnimationForBoss = true;
+			inAnimationForZako = false;
 			
 			accumulatedTime = 0.0f;
 			animationStage = 0;
@@ -213,6 +215,7 @@ public class TestCharacterPrefab : MonoBehaviour {
 			// replacement is spawned.
 			Destroy(theBattleManager.theEnemyController.bossCharacterController.gameObject);
 			inAnimationForZako = false;
+			inAnimationForBoss = false;
 		}
 		
 		theBattleManager.theEnemyController.bossCharacterController = HelperTools.NewHero(characterPrefabName).GetComponent<Animation>();

@@ -42,9 +42,9 @@ public class BattleSimulationResultTests
 		return Enumerable.Range(1, n).Select(i => new C_Item { ItemID = i, Num = 5 }).ToList();
 	}
 
-	static void Land(BattleSimulationResultPanelCountPointPropRoot r)
+	static void Land(BattleSimulationResultPanelCountPointPropRoot r, int from = 0, int count = 9)
 	{
-		foreach (UICustomProp e in r.customPropList)
+		foreach (UICustomProp e in r.customPropList.Skip(from).Take(count))
 		{
 			e.SendMessage("OnTriggerPointRefresh");
 			e.SendMessage("OnFlyingAnimationPlayNext");
@@ -68,10 +68,11 @@ public class BattleSimulationResultTests
 		Assert.Equal(new[] { "CountPointPropFlyingAnimation" }, Clips(p.leftCountPointPropRoot.customPropList[0]));
 		Assert.Empty(Clips(p.leftCountPointPropRoot.customPropList[1]));
 		Assert.Equal(new[] { "CountPointPropFlyingAnimationRightVersion" }, Clips(p.rightCountPointPropRoot.customPropList[0]));
-		Land(p.leftCountPointPropRoot);
+		Land(p.rightCountPointPropRoot);
+		Land(p.leftCountPointPropRoot, 0, 1);
 		Scene.Frames(11);
 		Assert.False(p.getItemRoot.activeSelf);
-		Land(p.rightCountPointPropRoot);
+		Land(p.leftCountPointPropRoot, 1);
 		Assert.Equal("P存活，+3分", p.leftCountPointPropRoot.customPropList[0].GetComponent<BattleSimulationResultPanelCountPointProp>().showingContentLabel.text);
 		Assert.Equal("4 1", p.leftPointLabel.text + " " + p.rightPointLabel.text);
 		Scene.Frames(11);
