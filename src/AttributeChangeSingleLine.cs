@@ -205,7 +205,7 @@ public class AttributeChangeSingleLine
 			}
 			else
 			{
-				double valueChange = (double)((formerValue - recentValue) / formerValue);
+				double valueChange = (formerValue - recentValue) / formerValue;
 				if (valueChange > 0.001)
 				{
 					showingString = decreaseColorPrefix + prefixHeadName + "-" + (valueChange * 100).ToString("F1") + "%";
@@ -224,7 +224,7 @@ public class AttributeChangeSingleLine
 			}
 			else
 			{
-				double valueChange = (double)((recentValue - formerValue) / formerValue);
+				double valueChange = (recentValue - formerValue) / formerValue;
 				if (valueChange > 99.999)
 				{
 					valueChange = 99.999;

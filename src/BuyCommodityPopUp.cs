@@ -42,7 +42,7 @@ public class BuyCommodityPopUp : MonoBehaviour
       UIMain.Instance.thePopUpManager.DeregisterPopUpPanel(PopUpManager.PopUpType.BuyCommodityPopUp);
     // Outside battle there is no BattleManager, so nothing is resumed. In battle, closing resumes
     // the HUD pause.
-    if ((UnityEngine.Object) BattleManager.Instance == (UnityEngine.Object) null)
+    if (BattleManager.Instance == null)
       return;
     BattleManager.Instance.Resume(BattleManager.PauseType.HudPaused);
   }

@@ -43,15 +43,15 @@ public class CameraTrackRoute : MonoBehaviour
       if (this.nextStep)
       {
         this.nextStep = false;
-        if ((UnityEngine.Object) this.testEnemyGO != (UnityEngine.Object) null)
-          UnityEngine.Object.Destroy((UnityEngine.Object) this.testEnemyGO);
+        if (this.testEnemyGO != null)
+          UnityEngine.Object.Destroy(this.testEnemyGO);
         this.NextStep(new Action(this.TestCreateEnemy));
       }
       if (this.nextBossPoint)
       {
         this.nextBossPoint = false;
-        if ((UnityEngine.Object) this.testEnemyGO != (UnityEngine.Object) null)
-          UnityEngine.Object.Destroy((UnityEngine.Object) this.testEnemyGO);
+        if (this.testEnemyGO != null)
+          UnityEngine.Object.Destroy(this.testEnemyGO);
         this.NextBossPoint(new Action(this.TestActionWhenFindBossPt));
       }
       if (this.inTween)
@@ -59,7 +59,7 @@ public class CameraTrackRoute : MonoBehaviour
         this.accumulatedTime += Time.deltaTime;
         // Time is clamped to the leg length so the lerp fraction never goes past 1.
         this.accumulatedTime = Mathf.Min(this.accumulatedTime, this.recentCameraTrackNode.timeTackToNextNode);
-        if ((UnityEngine.Object) this.recentCameraTrackNode.nextCameraTrackNode != (UnityEngine.Object) null)
+        if (this.recentCameraTrackNode.nextCameraTrackNode != null)
         {
           this.TweenCamera(this.recentCameraTrackNode, this.recentCameraTrackNode.nextCameraTrackNode, this.accumulatedTime);
         }
@@ -67,12 +67,12 @@ public class CameraTrackRoute : MonoBehaviour
         {
           // With no next node, the camera holds at the current node and the error is logged every
           // frame while tweening.
-          UnityEngine.Debug.LogError((object) "CameraTrackRoute recentCameraTrackNode.nextCameraTrackNode == null");
+          UnityEngine.Debug.LogError("CameraTrackRoute recentCameraTrackNode.nextCameraTrackNode == null");
           this.SetToCamera(this.recentCameraTrackNode);
         }
         // On arrival the camera moves to the next node and the time resets. The tween continues
         // through nodes that are not stop points.
-        if ((double) this.accumulatedTime >= (double) this.recentCameraTrackNode.timeTackToNextNode && (UnityEngine.Object) this.recentCameraTrackNode.nextCameraTrackNode != (UnityEngine.Object) null)
+        if (this.accumulatedTime >= this.recentCameraTrackNode.timeTackToNextNode && this.recentCameraTrackNode.nextCameraTrackNode != null)
         {
           this.recentCameraTrackNode = this.recentCameraTrackNode.nextCameraTrackNode;
           if (this.recentCameraTrackNode.stopWhenTweenToHere)
@@ -112,8 +112,7 @@ public class CameraTrackRoute : MonoBehaviour
     // midpoint. A leg time of 0 divides by zero.
     Vector3 position = new Vector3(Mathf.Lerp(startNode.transform.localPosition.x, endNode.transform.localPosition.x, accumulatedTime / timeTackToNextNode), Mathf.Lerp(startNode.transform.localPosition.y, endNode.transform.localPosition.y, accumulatedTime / timeTackToNextNode), Mathf.Lerp(startNode.transform.localPosition.z, endNode.transform.localPosition.z, accumulatedTime / timeTackToNextNode));
     Camera.main.transform.localPosition = position;
-    Quaternion quaternion = Quaternion.Lerp(startNode.transform.localRotation, endNode.transform.localRotation, accumulatedTime / timeTackToNextNode);
-    Camera.main.transform.localRotation = quaternion;
+    Camera.main.transform.localRotation = Quaternion.Lerp(startNode.transform.localRotation, endNode.transform.localRotation, accumulatedTime / timeTackToNextNode);
   }
 
   private void NextStep()
@@ -142,12 +141,12 @@ public class CameraTrackRoute : MonoBehaviour
 
   private void TestActionWhenFindBossPt()
   {
-    UnityEngine.Debug.LogError((object) "TestActionWhenFindBossPt");
+    UnityEngine.Debug.LogError("TestActionWhenFindBossPt");
   }
 
   private void NextBossPointImpl()
   {
-    UnityEngine.Debug.LogError((object) "NextBossPointImpl");
+    UnityEngine.Debug.LogError("NextBossPointImpl");
     if (this.recentCameraTrackNode.isBossPoint)
     {
       if (this.actionWhenFindBossPtCache == null)
@@ -155,7 +154,7 @@ public class CameraTrackRoute : MonoBehaviour
       this.actionWhenFindBossPtCache();
       // The boss callback is cleared so it runs only once. However, actionWhenNextStepFinished
       // still points to NextBossPointImpl.
-      this.actionWhenFindBossPtCache = (Action) null;
+      this.actionWhenFindBossPtCache = null;
     }
     else
     {
@@ -169,9 +168,9 @@ public class CameraTrackRoute : MonoBehaviour
     this.testEnemyGO = HelperTools.NewHero("FallenShaman_F");
     this.testEnemyGO.GetComponent<Animation>().Play("Idle");
     this.testEnemyGO.transform.parent = this.GetEnemySpawnPoint();
-    this.testEnemyGO.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
-    this.testEnemyGO.transform.localRotation = UnityEngine.Quaternion.identity;
-    this.testEnemyGO.transform.localScale = new Vector3(1f, 1f, 1f);
+    this.testEnemyGO.transform.localPosition = Vector3.zero;
+    this.testEnemyGO.transform.localRotation = Quaternion.identity;
+    this.testEnemyGO.transform.localScale = Vector3.one;
   }
 
   /// <summary>
@@ -180,14 +179,14 @@ public class CameraTrackRoute : MonoBehaviour
   /// </summary>
   public Transform GetEnemySpawnPoint()
   {
-    if ((UnityEngine.Object) this.recentCameraTrackNode != (UnityEngine.Object) null)
+    if (this.recentCameraTrackNode != null)
     {
-      if ((UnityEngine.Object) this.recentCameraTrackNode.enemySpawnPoint != (UnityEngine.Object) null)
+      if (this.recentCameraTrackNode.enemySpawnPoint != null)
         return this.recentCameraTrackNode.enemySpawnPoint;
-      UnityEngine.Debug.LogWarning((object) ("Unexpected Result CameraTrackRoute recentCameraTrackNode.enemySpawnPoint == null name = " + this.recentCameraTrackNode.name));
+      UnityEngine.Debug.LogWarning("Unexpected Result CameraTrackRoute recentCameraTrackNode.enemySpawnPoint == null name = " + this.recentCameraTrackNode.name);
       return this.recentCameraTrackNode.transform;
     }
-    UnityEngine.Debug.LogError((object) "Unexpected Result CameraTrackRoute recentCameraTrackNode == null");
+    UnityEngine.Debug.LogError("Unexpected Result CameraTrackRoute recentCameraTrackNode == null");
     return this.transform;
   }
 }

@@ -14,21 +14,21 @@ public class ChallengeItemClick : MonoBehaviour
   /// </summary>
   public void ApplyInfo(C_ChallengeInfo challengeInfo)
   {
-    Debug.Log((object) ("challengeInfo.battleTimes:" + challengeInfo.battleTimes.ToString()));
-    this.limitTimesLabel.text = string.Format(LSCManager.GetLS(LSInfo.还剩次数0_1), (object) (challengeInfo.totalTimes - challengeInfo.battleTimes).ToString(), (object) challengeInfo.totalTimes.ToString());
+    Debug.Log("challengeInfo.battleTimes:" + challengeInfo.battleTimes.ToString());
+    this.limitTimesLabel.text = string.Format(LSCManager.GetLS(LSInfo.还剩次数0_1), (challengeInfo.totalTimes - challengeInfo.battleTimes).ToString(), challengeInfo.totalTimes.ToString());
     this.vipLevelUPTimesLabel.gameObject.SetActive(false);
   }
 
   public void ChallengeItemBtnClick()
   {
-    // Most entries check that their feature is unlocked first. Cases 3 has no check and only sends
+    // Most entries check that their feature is unlocked first. Case 3 has no check and only sends
     // a request, while an id with no case does nothing.
     switch (this.challengeItemID)
     {
       case 1:
         if (!HelperTools.CheckFunctionUnlocked(10))
           break;
-        Debug.LogError((object) "Legacy");
+        Debug.LogError("Legacy");
         break;
       case 2:
         if (!HelperTools.CheckFunctionUnlocked(7))
