@@ -121,7 +121,7 @@ public class NavBtnClick : MonoBehaviour
         // A locked feature ends the case silently, with no wait panel, request or panel close.
         if (!HelperTools.CheckFunctionUnlocked(64))
           break;
-        UIMain.Instance.theUIMainMoreBtn.RegiseterOnCloseAnimationEvent(new Action(NavBtnClick.OnPlayerSkillBtn25Clicked));
+        UIMain.Instance.theUIMainMoreBtn.RegiseterOnCloseAnimationEvent(new Action(NavBtnClick.OnNavBtn25Clicked));
         UIMain.Instance.theUIMainMoreBtn.OnCloseMoreBtnPanelClicked();
         break;
     }
@@ -335,7 +335,7 @@ public class NavBtnClick : MonoBehaviour
     NetSender.instance.SendEnterAlchemy();
   }
 
-  public static void OnPlayerSkillBtn25Clicked()
+  public static void OnNavBtn25Clicked()
   {
     UIMain.Instance.FadeToUIState(UIState.RelicPalaceState);
     TutorialManager.Instance.OnTutorialStep();
@@ -343,7 +343,7 @@ public class NavBtnClick : MonoBehaviour
 
   /// <summary>
   /// Sizes the level-select panel from the marker objects. The 360 and 200 offsets are fixed layout
-  /// values taken from the code.
+  /// values.
   /// </summary>
   private void ScreenPosInit()
   {
@@ -351,10 +351,10 @@ public class NavBtnClick : MonoBehaviour
     this.CalculateOperatingAreaSize();
     this.LevelSelectPanel.transform.localPosition = new Vector3(0.0f, NavBtnClick.mScreenOffset - 360f);
     this.LevelSelectBgUISprite.height = (int) NavBtnClick.operatingAreaHeight;
-    print((object) (NavBtnClick.mScreenOffset.ToString() + ",,," + NavBtnClick.operatingAreaHeight.ToString()));
+    print(NavBtnClick.mScreenOffset.ToString() + ",,," + NavBtnClick.operatingAreaHeight.ToString());
     // The grid clip area is 200 units shorter than the background. For example, with a height of
     // 900 the grid is 768 by 700.
-    this.LevelGridRootUIPanel.SetRect(0.0f, 0.0f, (float) NavBtnClick.mScreenWorldWidth, (float) (this.LevelSelectBgUISprite.height - 200));
+    this.LevelGridRootUIPanel.SetRect(0.0f, 0.0f, NavBtnClick.mScreenWorldWidth, this.LevelSelectBgUISprite.height - 200);
   }
 
   /// <summary>
@@ -363,29 +363,29 @@ public class NavBtnClick : MonoBehaviour
   /// </summary>
   private void CalculateOperatingAreaSize()
   {
-    GameObject gameObject1 = UnityEngine.Object.Instantiate<GameObject>(this.topWorldPosition);
-    GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(this.bottomWorldPosition);
-    GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(this.LevelSelectPanel);
+    GameObject topCopy = UnityEngine.Object.Instantiate<GameObject>(this.topWorldPosition);
+    GameObject bottomCopy = UnityEngine.Object.Instantiate<GameObject>(this.bottomWorldPosition);
+    GameObject panelCopy = UnityEngine.Object.Instantiate<GameObject>(this.LevelSelectPanel);
     // Parent, position and scale are copied first so the copied localPosition values match the
     // originals. Reparenting under this object afterwards keeps their world position.
-    gameObject1.transform.parent = this.topWorldPosition.transform.parent;
-    gameObject1.transform.localPosition = this.topWorldPosition.transform.localPosition;
-    gameObject1.transform.localScale = this.topWorldPosition.transform.localScale;
-    gameObject2.transform.parent = this.bottomWorldPosition.transform.parent;
-    gameObject2.transform.localPosition = this.bottomWorldPosition.transform.localPosition;
-    gameObject2.transform.localScale = this.bottomWorldPosition.transform.localScale;
-    gameObject3.transform.parent = this.LevelSelectPanel.transform.parent;
-    gameObject3.transform.localPosition = this.LevelSelectPanel.transform.localPosition;
-    gameObject3.transform.localScale = this.LevelSelectPanel.transform.localScale;
-    gameObject1.transform.parent = this.transform;
-    gameObject2.transform.parent = this.transform;
-    gameObject3.transform.parent = this.transform;
-    gameObject1.SetActive(false);
-    gameObject2.SetActive(false);
-    gameObject3.SetActive(false);
+    topCopy.transform.parent = this.topWorldPosition.transform.parent;
+    topCopy.transform.localPosition = this.topWorldPosition.transform.localPosition;
+    topCopy.transform.localScale = this.topWorldPosition.transform.localScale;
+    bottomCopy.transform.parent = this.bottomWorldPosition.transform.parent;
+    bottomCopy.transform.localPosition = this.bottomWorldPosition.transform.localPosition;
+    bottomCopy.transform.localScale = this.bottomWorldPosition.transform.localScale;
+    panelCopy.transform.parent = this.LevelSelectPanel.transform.parent;
+    panelCopy.transform.localPosition = this.LevelSelectPanel.transform.localPosition;
+    panelCopy.transform.localScale = this.LevelSelectPanel.transform.localScale;
+    topCopy.transform.parent = this.transform;
+    bottomCopy.transform.parent = this.transform;
+    panelCopy.transform.parent = this.transform;
+    topCopy.SetActive(false);
+    bottomCopy.SetActive(false);
+    panelCopy.SetActive(false);
     // Worked example: top y 600 and bottom y -300 give a height of 900. A panel at y 100 gives an
     // offset of 500.
-    NavBtnClick.operatingAreaHeight = gameObject1.transform.localPosition.y - gameObject2.transform.localPosition.y;
-    NavBtnClick.mScreenOffset = gameObject1.transform.localPosition.y - gameObject3.transform.localPosition.y;
+    NavBtnClick.operatingAreaHeight = topCopy.transform.localPosition.y - bottomCopy.transform.localPosition.y;
+    NavBtnClick.mScreenOffset = topCopy.transform.localPosition.y - panelCopy.transform.localPosition.y;
   }
 }
