@@ -55,26 +55,26 @@ public class PeakRankItem : MonoBehaviour
 
 		// A reward root is hidden when no item of its type is present. If several items share a
 		// type, the last one's count is shown.
-		bool rank1 = false;
-		bool rank2 = false;
+		bool hasReward1 = false;
+		bool hasReward2 = false;
 		foreach(C_RewardItem e in detail.rewardItems.Items)
 		{
 			if(e.Type == REWARD_ITEM_TYPE.WarriorGold)//战货
 			{
-				rank1 = true;
+				hasReward1 = true;
 				Reward1.text = e.Num.ToString();
 			}
 			else if(e.Type == REWARD_ITEM_TYPE.PeakGold)//巅峰勋章
 			{
-				rank2 = true;
+				hasReward2 = true;
 				Reward2.text = e.Num.ToString();
 			}
 
 		}
 		
-		if(!rank1)
+		if(!hasReward1)
 			reward1Root.SetActive(false);
-		if(!rank2)
+		if(!hasReward2)
 			reward2Root.SetActive(false);
 		
 	}

@@ -111,7 +111,7 @@ public class PlaneBattlePanelBattleHexRoot : MonoBehaviour {
 		}
 
 
-		int removeCount = hexList.RemoveAll(hexIsInVisible);
+		hexList.RemoveAll(hexIsInVisible);
 
 
 
@@ -265,22 +265,22 @@ public class PlaneBattlePanelBattleHexRoot : MonoBehaviour {
 	private GameObject CreateEmptyProp(string inputName)
 	{
 		Bounds realSize = NGUIMath.CalculateRelativeWidgetBounds(propPrefab.transform, propPrefab.transform, true, true);
-		GameObject topLeftGO = new GameObject();
-		topLeftGO.name = inputName;
-		topLeftGO.transform.parent = this.transform;
-		topLeftGO.transform.localScale = Vector3.one;
-		topLeftGO.layer = this.gameObject.layer;
+		GameObject cornerGO = new GameObject();
+		cornerGO.name = inputName;
+		cornerGO.transform.parent = this.transform;
+		cornerGO.transform.localScale = Vector3.one;
+		cornerGO.layer = this.gameObject.layer;
 
 		GameObject childGO = new GameObject();
 		childGO.name = "childWidgetGO";
-		childGO.transform.parent = topLeftGO.transform;
+		childGO.transform.parent = cornerGO.transform;
 		childGO.transform.localPosition = realSize.center;
 		childGO.transform.localScale = Vector3.one;
 		childGO.layer = this.gameObject.layer;
-		UIWidget childUIWidgetGO = childGO.AddComponent<UIWidget>();
-		childUIWidgetGO.width = (int)realSize.size.x;
-		childUIWidgetGO.height = (int)realSize.size.y;
-		return topLeftGO;
+		UIWidget childWidget = childGO.AddComponent<UIWidget>();
+		childWidget.width = (int)realSize.size.x;
+		childWidget.height = (int)realSize.size.y;
+		return cornerGO;
 	}
 
 	
@@ -316,8 +316,7 @@ public class PlaneBattlePanelBattleHexRoot : MonoBehaviour {
 	/// </summary>
 	public int GetIndex(int x, int y)
 	{
-		int index = y * maxWidthCache + x;
-		return index;
+		return y * maxWidthCache + x;
 	}
 
 	/// <summary>
@@ -326,7 +325,7 @@ public class PlaneBattlePanelBattleHexRoot : MonoBehaviour {
 	public Vector2 GetXY(int inputIndex)
 	{
 		Vector2 result = new Vector2();
-		int row = (int)(inputIndex/maxWidthCache);
+		int row = inputIndex/maxWidthCache;
 		int column = inputIndex%maxWidthCache;
 		result.x = column;
 		result.y = row;

@@ -19,10 +19,10 @@ public class PlaneBattlePanelHighLightHex : MonoBehaviour {
 	{
 		gameObject.SetActive(true);
 		arrowRoot.transform.localRotation = Quaternion.FromToRotation(new Vector3(0,1,0), centerGO.transform.localPosition - transform.localPosition);
-		RaycastHit hits = new RaycastHit();
-		if(Physics.Linecast(transform.position, centerGO.transform.position, out hits, /*minePlaneBattleHexLayerMask*/4096))
+		RaycastHit hit = new RaycastHit();
+		if(Physics.Linecast(transform.position, centerGO.transform.position, out hit, /*minePlaneBattleHexLayerMask*/4096))
 		{
-			arrowRoot.transform.position = hits.point;
+			arrowRoot.transform.position = hit.point;
 		}
 	}
 }
