@@ -207,7 +207,7 @@ public class PeakBattleResultPanel : MonoBehaviour
 
 		// Fades the reward panel from 0 to full alpha over 2 seconds while the second animation
 		// plays.
-		TweenAlpha tempAlpha = TweenAlpha.Begin(getRewardPanel.gameObject, 2.0f, 1.0f);
+		TweenAlpha.Begin(getRewardPanel.gameObject, 2.0f, 1.0f);
 		
 		secondPartAnimation.Play();
 	}

@@ -40,9 +40,7 @@ public class PeakShopItem : MonoBehaviour
 		else
 		{
 			// For example, totalTimes 5 with exchangeTimes 2 shows "3/5".
-			string tempString = "[ffd995]"+LSCManager.GetLS(LSInfo.剩余)+": [-]"+(info.totalTimes-info.exchangeTimes).ToString()+"/"+info.totalTimes.ToString();
-			
-			progressLabel.text = tempString;
+			progressLabel.text = "[ffd995]"+LSCManager.GetLS(LSInfo.剩余)+": [-]"+(info.totalTimes-info.exchangeTimes).ToString()+"/"+info.totalTimes.ToString();
 		}
 		
 		

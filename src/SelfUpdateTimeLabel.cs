@@ -48,7 +48,7 @@ public class SelfUpdateTimeLabel : MonoBehaviour
 
 	string FormatLeftTime(long leftMilliseconds)
 	{
-		long leftSeconds = leftMilliseconds / 1000;
+		long leftSeconds = leftMilliseconds / GameDefine.MILSECOND_1SECOND;
 		switch (formatTypeCache)
 		{
 		case TimeFormatType.BasicVersion:

@@ -226,9 +226,9 @@ public class TestCharacterPrefab : MonoBehaviour {
 			// Parents to the spawn point and resets the local transform so every model sits at the
 			// same origin, rotation and scale.
 			theBattleManager.theEnemyController.bossCharacterController.transform.parent = theBattleManager.theCameraTrackRoute.GetEnemySpawnPoint();
-			theBattleManager.theEnemyController.bossCharacterController.transform.localPosition = new Vector3(0,0,0);
+			theBattleManager.theEnemyController.bossCharacterController.transform.localPosition = Vector3.zero;
 			theBattleManager.theEnemyController.bossCharacterController.transform.localRotation = Quaternion.identity;
-			theBattleManager.theEnemyController.bossCharacterController.transform.localScale = new Vector3(1,1,1);
+			theBattleManager.theEnemyController.bossCharacterController.transform.localScale = Vector3.one;
 			theBattleManager.theEnemyController.SetEnemyState(EnemyState.Idle);
 		}
 	}
