@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// The Start and Update methods are left empty.
-/// </summary>
 public class PlaneBattlePanelHexDetailPanel : MonoBehaviour {
 
     private void Start () {

@@ -6,9 +6,6 @@ public class PlaneBattlePanelTreasureCaveTreasureBox : MonoBehaviour
 	public GameObject openedTreasureBox;
 	public UILabel playerNameLabel;
 
-	/// <summary>
-	/// The body is empty.
-	/// </summary>
 	public void ApplyInfo()
 	{
 		;

@@ -7,9 +7,6 @@ public class PlaneBattleStructureFunctionProp : MonoBehaviour {
 	public UILabel costSPAmountLabel;
 	public UILabel descriptionLabel;
 
-	/// <summary>
-	/// The body is empty.
-	/// </summary>
 	public void ApplyInfo()
 	{
 		;
