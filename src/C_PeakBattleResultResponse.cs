@@ -13,7 +13,7 @@ public class C_PeakBattleResultResponse
 	public int br1Index;
 	public string br1Value;
 	/// <summary>
-	/// A PeakBattleResu value.
+	/// A PeakBattleBR2Type value.
 	/// </summary>
 	public int br2Type;
 }

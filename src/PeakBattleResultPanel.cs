@@ -101,7 +101,7 @@ public class PeakBattleResultPanel : MonoBehaviour
 		MVPMark.SetActive(isWin);
 
 		//显示小提示
-		if(isWin || response.br2Type == (int)PeakBattleResu.None)//赢了不用提示，小BOSS不需要提示
+		if(isWin || response.br2Type == (int)PeakBattleBR2Type.None)//赢了不用提示，小BOSS不需要提示
 		{
 			br2Root.SetActive(false);
 		}
@@ -122,23 +122,23 @@ public class PeakBattleResultPanel : MonoBehaviour
 	{
 		switch(br2Type)
 		{
-		case (int)PeakBattleResu.RetinueQua:
+		case (int)PeakBattleBR2Type.RetinueQua:
 			return LSCManager.GetLS(LSInfo.随从神格);
-		case (int)PeakBattleResu.RetinueAwaken:
+		case (int)PeakBattleBR2Type.RetinueAwaken:
 			return LSCManager.GetLS(LSInfo.随从觉醒);
-		case (int)PeakBattleResu.RetinueStar:
+		case (int)PeakBattleBR2Type.RetinueStar:
 			return LSCManager.GetLS(LSInfo.随从升星);
-		case (int)PeakBattleResu.RetinueResonance:
+		case (int)PeakBattleBR2Type.RetinueResonance:
 			return LSCManager.GetLS(LSInfo.随从共鸣);
-		case (int)PeakBattleResu.RetinueBrighten:
+		case (int)PeakBattleBR2Type.RetinueBrighten:
 			return LSCManager.GetLS(LSInfo.随从辉映);
-		case (int)PeakBattleResu.EquipmentStar:
+		case (int)PeakBattleBR2Type.EquipmentStar:
 			return LSCManager.GetLS(LSInfo.装备升星);
-		case (int)PeakBattleResu.EquipmentResonance:
+		case (int)PeakBattleBR2Type.EquipmentResonance:
 			return LSCManager.GetLS(LSInfo.装备共鸣);
-		case (int)PeakBattleResu.EquipmentBrighten:
+		case (int)PeakBattleBR2Type.EquipmentBrighten:
 			return LSCManager.GetLS(LSInfo.装备辉映);
-		case (int)PeakBattleResu.Reborn:
+		case (int)PeakBattleBR2Type.Reborn:
 			return LSCManager.GetLS(LSInfo.主角转生);
 		default:
 			return "not found";
@@ -153,23 +153,23 @@ public class PeakBattleResultPanel : MonoBehaviour
 	{
 		switch(br2Type)
 		{
-		case (int)PeakBattleResu.RetinueQua:
+		case (int)PeakBattleBR2Type.RetinueQua:
 			return LSCManager.GetLS(LSInfo.随从总资质);
-		case (int)PeakBattleResu.RetinueAwaken:
+		case (int)PeakBattleBR2Type.RetinueAwaken:
 			return LSCManager.GetLS(LSInfo.总觉醒等级);
-		case (int)PeakBattleResu.RetinueStar:
+		case (int)PeakBattleBR2Type.RetinueStar:
 			return LSCManager.GetLS(LSInfo.随从总星标);
-		case (int)PeakBattleResu.RetinueResonance:
+		case (int)PeakBattleBR2Type.RetinueResonance:
 			return LSCManager.GetLS(LSInfo.随从总共鸣);
-		case (int)PeakBattleResu.RetinueBrighten:
+		case (int)PeakBattleBR2Type.RetinueBrighten:
 			return LSCManager.GetLS(LSInfo.随从总辉映);
-		case (int)PeakBattleResu.EquipmentStar:
+		case (int)PeakBattleBR2Type.EquipmentStar:
 			return LSCManager.GetLS(LSInfo.装备总星标);
-		case (int)PeakBattleResu.EquipmentResonance:
+		case (int)PeakBattleBR2Type.EquipmentResonance:
 			return LSCManager.GetLS(LSInfo.装备总共鸣);
-		case (int)PeakBattleResu.EquipmentBrighten:
+		case (int)PeakBattleBR2Type.EquipmentBrighten:
 			return LSCManager.GetLS(LSInfo.装备总辉映);
-		case (int)PeakBattleResu.Reborn:
+		case (int)PeakBattleBR2Type.Reborn:
 			return LSCManager.GetLS(LSInfo.转生次数);
 		default:
 			return "not found";
@@ -184,17 +184,17 @@ public class PeakBattleResultPanel : MonoBehaviour
 	{
 		switch(br2Type)
 		{
-		case (int)PeakBattleResu.RetinueQua://随从系统
-		case (int)PeakBattleResu.RetinueAwaken:
-		case (int)PeakBattleResu.RetinueStar:
-		case (int)PeakBattleResu.RetinueResonance:
-		case (int)PeakBattleResu.RetinueBrighten:
+		case (int)PeakBattleBR2Type.RetinueQua://随从系统
+		case (int)PeakBattleBR2Type.RetinueAwaken:
+		case (int)PeakBattleBR2Type.RetinueStar:
+		case (int)PeakBattleBR2Type.RetinueResonance:
+		case (int)PeakBattleBR2Type.RetinueBrighten:
 			return "RetinueListBtn";
-		case (int)PeakBattleResu.EquipmentStar://装备系统
-		case (int)PeakBattleResu.EquipmentResonance:
-		case (int)PeakBattleResu.EquipmentBrighten:
+		case (int)PeakBattleBR2Type.EquipmentStar://装备系统
+		case (int)PeakBattleBR2Type.EquipmentResonance:
+		case (int)PeakBattleBR2Type.EquipmentBrighten:
 			return "EquipmentBtn";
-		case (int)PeakBattleResu.Reborn://主角转生
+		case (int)PeakBattleBR2Type.Reborn://主角转生
 			return "LeadingBtn";
 		default:
 			return "not found";

@@ -1,7 +1,7 @@
 /// <summary>
 /// The system where a lost peak battle shows the player trails most; None for no tip.
 /// </summary>
-public enum PeakBattleResu
+public enum PeakBattleBR2Type
 {
 	None,
 	RetinueQua,
